@@ -1,0 +1,91 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+namespace Tests
+{
+    public class ProgramTests
+    {
+        // Runs a program's own entry point with empty console input and returns what it printed.
+        static string Executar(Assembly programa)
+        {
+            TextWriter saidaOriginal = Console.Out;
+            TextReader entradaOriginal = Console.In;
+            StringWriter saida = new StringWriter();
+            try
+            {
+                Console.SetOut(saida);
+                Console.SetIn(new StringReader(""));
+                programa.EntryPoint.Invoke(null, new object[] { new string[0] });
+            }
+            finally
+            {
+                Console.SetOut(saidaOriginal);
+                Console.SetIn(entradaOriginal);
+            }
+            return saida.ToString();
+        }
+
+        [Fact]
+        public void BubbleSortProgramPrintsSortedArray()
+        {
+            string saida = Executar(typeof(BubbleSort.Program).Assembly);
+            Assert.Contains("Array Ordenado\n\n4 34 45 67 76 90 230 324 345 ", saida.Replace("\r", ""));
+        }
+
+        [Fact]
+        public void ShellSortProgramPrintsSortedArray()
+        {
+            string saida = Executar(typeof(Shell_Sort.Program).Assembly);
+            Assert.Contains("Array Ordenado\n\n4 7 11 34 45 67 76 90 230 324 345 ", saida.Replace("\r", ""));
+        }
+    }
+
+    public class SortTests
+    {
+        static readonly int[] Ordenado = { 4, 7, 7, 11, 34, 90, 230 };
+
+        [Fact]
+        public void BubbleSortsSortInPlace()
+        {
+            int[] dados = { 230, 7, 34, 4, 90, 7, 11 };
+            Assert.Same(dados, BubbleSort.Program.IntArrayBubbleSort(dados));
+            Assert.Equal(Ordenado, dados);
+
+            int[] vetor = { 230, 7, 34, 4, 90, 7, 11 };
+            Assert.Same(vetor, BubbleSort.Program.OrdenacaoBubbleSort(vetor));
+            Assert.Equal(Ordenado, vetor);
+        }
+
+        [Fact]
+        public void ShellSortsSortInPlace()
+        {
+            int[] array = { 230, 7, 34, 4, 90, 7, 11 };
+            Assert.Same(array, Shell_Sort.Program.ShellSort(array));
+            Assert.Equal(Ordenado, array);
+
+            int[] dados = { 230, 7, 34, 4, 90, 7, 11 };
+            Assert.Same(dados, Shell_Sort.Program.IntArrayShellSort(dados, new[] { 1, 4 }));
+            Assert.Equal(Ordenado, dados);
+        }
+
+        [Fact]
+        public void EmptyAndSingleEntryArraysAreLeftAsTheyAre()
+        {
+            Assert.Empty(BubbleSort.Program.IntArrayBubbleSort(new int[0]));
+            Assert.Empty(BubbleSort.Program.OrdenacaoBubbleSort(new int[0]));
+            Assert.Equal(new[] { 5 }, BubbleSort.Program.OrdenacaoBubbleSort(new[] { 5 }));
+            Assert.Empty(Shell_Sort.Program.ShellSort(new int[0]));
+        }
+
+        [Fact]
+        public void IntArrayShellSortTakesIntervalsFromLastToFirst()
+        {
+            // Interval 3 then 2 gives 0 2 1 3; taken first to last (2 then 3) it would give 1 0 3 2.
+            int[] dados = { 3, 2, 1, 0 };
+            Shell_Sort.Program.IntArrayShellSort(dados, new[] { 2, 3 });
+            Assert.Equal(new[] { 0, 2, 1, 3 }, dados);
+        }
+    }
+}
