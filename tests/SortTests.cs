@@ -44,30 +44,26 @@ namespace Tests
 
     public class SortTests
     {
-        static readonly int[] Ordenado = { 4, 7, 7, 11, 34, 90, 230 };
+        // Sorts an unsorted array that holds a repeated value and checks it was sorted in place.
+        static void OrdenaNoLugar(Func<int[], int[]> ordenar)
+        {
+            int[] dados = { 230, 7, 34, 4, 90, 7, 11 };
+            Assert.Same(dados, ordenar(dados));
+            Assert.Equal(new[] { 4, 7, 7, 11, 34, 90, 230 }, dados);
+        }
 
         [Fact]
         public void BubbleSortsSortInPlace()
         {
-            int[] dados = { 230, 7, 34, 4, 90, 7, 11 };
-            Assert.Same(dados, BubbleSort.Program.IntArrayBubbleSort(dados));
-            Assert.Equal(Ordenado, dados);
-
-            int[] vetor = { 230, 7, 34, 4, 90, 7, 11 };
-            Assert.Same(vetor, BubbleSort.Program.OrdenacaoBubbleSort(vetor));
-            Assert.Equal(Ordenado, vetor);
+            OrdenaNoLugar(BubbleSort.Program.IntArrayBubbleSort);
+            OrdenaNoLugar(BubbleSort.Program.OrdenacaoBubbleSort);
         }
 
         [Fact]
         public void ShellSortsSortInPlace()
         {
-            int[] array = { 230, 7, 34, 4, 90, 7, 11 };
-            Assert.Same(array, Shell_Sort.Program.ShellSort(array));
-            Assert.Equal(Ordenado, array);
-
-            int[] dados = { 230, 7, 34, 4, 90, 7, 11 };
-            Assert.Same(dados, Shell_Sort.Program.IntArrayShellSort(dados, new[] { 1, 4 }));
-            Assert.Equal(Ordenado, dados);
+            OrdenaNoLugar(Shell_Sort.Program.ShellSort);
+            OrdenaNoLugar(dados => Shell_Sort.Program.IntArrayShellSort(dados, new[] { 1, 4 }));
         }
 
         [Fact]
