@@ -31,7 +31,7 @@ namespace BubbleSort
         public static int[] OrdenacaoBubbleSort(int[] vetor)
         {
             int tamanhoVetor = vetor.Length;
-            int sw = 0;
+            int comparacoes = 0;
             int trocas = 0;
             int trocaAux;
 
@@ -40,7 +40,7 @@ namespace BubbleSort
             {
                 for (int i = 0; i < m; i++)
                 {
-                    sw++;
+                    comparacoes++;
 
                     if (vetor[i] > vetor[i + 1])
                     {
